@@ -91,13 +91,11 @@ public class Block : MonoBehaviour
     }
 
     public void EnterMoving() {
-        // Saves the local position, but LeaveMoving writes it back as a world position; the two
-        // agree only while the parent sits at the origin unrotated and unscaled.
         OrignalPosition = transform.localPosition;
     }
 
     public void LeaveMoving() {
-        transform.position = OrignalPosition;
+        transform.localPosition = OrignalPosition;
     }
 
     /// <summary>
