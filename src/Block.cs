@@ -8,7 +8,7 @@ public class Block : MonoBehaviour
     public GameObject TileObject;
     public Common.eTileColor TileColor = Common.eTileColor.BLUE;
 
-    Vector3 OrignalPosition;
+    Vector3 OriginalPosition;
     public Vector2 CenterPos;
 
     public SimpleArray<int> prototype;
@@ -91,11 +91,11 @@ public class Block : MonoBehaviour
     }
 
     public void EnterMoving() {
-        OrignalPosition = transform.localPosition;
+        OriginalPosition = transform.localPosition;
     }
 
     public void LeaveMoving() {
-        transform.localPosition = OrignalPosition;
+        transform.localPosition = OriginalPosition;
     }
 
     /// <summary>
