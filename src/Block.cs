@@ -62,7 +62,7 @@ public class Block : MonoBehaviour
                         // The first filled cell in row-major order becomes the anchor, so
                         // CenterPos holds grid indices, not world units.
                         if (!setCenter) {
-                            CenterPos = new Vector3 (x, y);
+                            CenterPos = new Vector2 (x, y);
                             tile.SetCenter ();
                             setCenter = true;
                             CenterTile = tile;

@@ -32,10 +32,6 @@ namespace UnityEngine
         public float y;
         public float z;
 
-        public Vector3 (float x, float y) : this (x, y, 0f)
-        {
-        }
-
         public Vector3 (float x, float y, float z)
         {
             this.x = x;
@@ -51,11 +47,6 @@ namespace UnityEngine
         public static Vector3 operator - (Vector3 a, Vector3 b)
         {
             return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
-        }
-
-        public static implicit operator Vector2 (Vector3 v)
-        {
-            return new Vector2 (v.x, v.y);
         }
 
         public override string ToString ()
